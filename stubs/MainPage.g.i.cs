@@ -1,8 +1,10 @@
 // Stand-in for what the XAML compiler writes for MainPage.xaml: the named elements' fields, which the
-// loader sets, and InitializeComponent.
+// loader sets, and InitializeComponent with the x:Bind bindings that the loader leaves to it.
 using System;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
+using Windows.UI.Xaml.Data;
+using Windows.UI.Xaml.Media;
 
 namespace WeatherView
 {
@@ -22,6 +24,20 @@ namespace WeatherView
         public void InitializeComponent()
         {
             Application.LoadComponent(this, new Uri("ms-appx:///MainPage.xaml"));
+
+            // The tiles' x:Bind bindings, one way through the converter: set now and on every change.
+            var converter = (IValueConverter)Resources["ForecastStyleConverter"];
+            var temperatures = MainPageViewModel.ForecastTemperatures;
+            var tiles = new[] { Forecast1Grid, Forecast2Grid, Forecast3Grid };
+            void Update()
+            {
+                for (int i = 0; i < tiles.Length; i++)
+                {
+                    tiles[i].Background = (Brush)converter.Convert(temperatures[i], typeof(Brush), null, null);
+                }
+            }
+            temperatures.CollectionChanged += (sender, e) => Update();
+            Update();
         }
     }
 }

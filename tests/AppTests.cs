@@ -1,7 +1,9 @@
 using System.Linq;
+using Windows.UI;
 using Windows.UI.ViewManagement;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
+using Windows.UI.Xaml.Media;
 using Windows.UI.Xaml.Media.Animation;
 using Xunit;
 
@@ -63,6 +65,21 @@ namespace WeatherView.Tests
             ApplicationView.GetForCurrentView().IsFullScreen = false;
             Window.Current.Resize(800, 480);
             Assert.Equal("800 0 480 0 Collapsed Vertical 160x160", Layout());
+        }
+
+        [Fact]
+        public void ForecastTilesTakeTheirColourFromTheTemperatures()
+        {
+            Launch();
+            var temperatures = ((MainPage)RootFrame.Content).MainPageViewModel.ForecastTemperatures;
+            Color[] Colours() => ForecastPanel.Children.Select(tile => ((SolidColorBrush)((Grid)tile).Background).Color).ToArray();
+            temperatures[0] = 12;
+            temperatures[1] = -3;
+            temperatures[2] = 0;
+            Assert.Equal(new[] { Colors.Red, Colors.Blue, Colors.LightGreen }, Colours());
+
+            temperatures[1] = 5;
+            Assert.Equal(new[] { Colors.Red, Colors.Red, Colors.LightGreen }, Colours());
         }
     }
 }
