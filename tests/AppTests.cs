@@ -25,7 +25,9 @@ namespace WeatherView.Tests
 
         private static Frame RootFrame => (Frame)Window.Current.Content;
 
-        private static StackPanel ForecastPanel => (StackPanel)((Grid)((Page)RootFrame.Content).Content).Children[0];
+        private static Grid PageGrid => (Grid)((Page)RootFrame.Content).Content;
+
+        private static StackPanel ForecastPanel => (StackPanel)PageGrid.Children[0];
 
         [Fact]
         public void LaunchShowsMainPageAndRelaunchOnlyActivates()
@@ -51,8 +53,8 @@ namespace WeatherView.Tests
         public void LayoutFollowsOrientationAndFullScreen()
         {
             Launch();
+            var grid = PageGrid;
             var panel = ForecastPanel;
-            var grid = (Grid)((Page)RootFrame.Content).Content;
             var tile = (Grid)panel.Children[2];
             string Layout() => string.Join(" ", grid.ColumnDefinitions.Select(c => c.Width.Value).Concat(grid.RowDefinitions.Select(r => r.Height.Value)))
                 + $" {panel.Visibility} {panel.Orientation} {tile.Width}x{tile.Height}";
