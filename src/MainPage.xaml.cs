@@ -38,12 +38,7 @@ namespace WeatherView
 
         private void Current_SizeChanged(object sender, WindowSizeChangedEventArgs e)
         {
-            double width, height;
-
-            width = e.Size.Width;
-            height = e.Size.Height;
-
-            RefreshView(width, height);
+            RefreshView(e.Size.Width, e.Size.Height);
 
         }
 
