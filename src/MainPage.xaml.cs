@@ -46,7 +46,7 @@ namespace WeatherView
         {
 
             // ToString yields the enum member name, which the string comparisons below depend on.
-            string appPosition = ApplicationView.GetForCurrentView().Orientation.ToString();
+            string orientation = ApplicationView.GetForCurrentView().Orientation.ToString();
 
             bool isFullScreen = ApplicationView.GetForCurrentView().IsFullScreen;
 
@@ -63,7 +63,7 @@ namespace WeatherView
             {
                 ForecastPanel.Visibility = Visibility.Visible;
 
-                if (appPosition == "Portrait")
+                if (orientation == "Portrait")
                 {
                     ForecastWidth.Width = new GridLength(0);
                     CurrentConditionsWidth.Width = new GridLength(width);
@@ -86,7 +86,7 @@ namespace WeatherView
                     Forecast3Grid.Width = width / 3;
                 }
                     
-                if (appPosition == "Landscape")
+                if (orientation == "Landscape")
                 {
                     ForecastWidth.Width = new GridLength(width * 1 / 5);
                     CurrentConditionsWidth.Width = new GridLength(width * 4 / 5);
